@@ -1,0 +1,10 @@
+/* Writes the BAM table as the dataset BAMData to the -param file. */
+DEFINE TEMP-TABLE t-BAM NO-UNDO LIKE BAM.
+DEFINE DATASET BAMData FOR t-BAM.
+
+FOR EACH BAM NO-LOCK:
+    CREATE t-BAM.
+    BUFFER-COPY BAM TO t-BAM.
+END.
+
+DATASET BAMData:WRITE-XML("FILE", SESSION:PARAMETER).

@@ -1,0 +1,23 @@
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+
+namespace Brironix.ERPAnalyser.ProgressFileInfo
+{
+	public class ProgressFile
+	{
+		public ProgressFile(string fileName, string proPath)
+		{
+			var code = Regex.Replace(File.ReadAllText(fileName), @"/\*.*?\*/", m => new string('\n', m.Value.Count(c => c == '\n')), RegexOptions.Singleline);
+			LinesOfCode = code.Split('\n').Count(l => l.Trim().Length > 0);
+		}
+
+		public int LinesOfCode { get; }
+
+		public static bool GetFirstProgressFileFromProPath(string proPath, string fileName, out string path)
+		{
+			path = proPath.Split(',').Select(p => Path.Combine(p, fileName)).FirstOrDefault(File.Exists);
+			return path != null;
+		}
+	}
+}

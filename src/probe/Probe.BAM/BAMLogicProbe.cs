@@ -50,6 +50,7 @@ namespace Brironix.ERPAnalyser.Probe
 				var destPath = Path.Combine(Settings.Current.BackupDataDirectory, "BAMSource", alertProgram);
 
                 Utils.CreateDirectoryFromFileName(destPath);
+				File.Copy(pf.FileName, destPath, true);
 
 				ablCode.Program = FileAsset.CreateFileAsset(destPath, CloudFolderCategoryType.ReportStyle, "");
 				ablCode.LinesOfCode = pf.LinesOfCode;

@@ -34,9 +34,9 @@ namespace Brironix.ERPAnalyser.Probe
 
 			try
 			{				
-				if (ProgressFile.GetFirstProgressFileFromProPath(Settings.Current.CurrentEnvironment.ProPath, alertProgram, out var ppPath))
+				if (ProgressFile.GetFirstProgressFileFromProPath(Settings.Current.CurrentEnvironment.ProPath, alertProgram, out var programPath))
 				{
-					pf = new ProgressFile(ppPath, Settings.Current.CurrentEnvironment.ProPath);
+					pf = new ProgressFile(programPath, Settings.Current.CurrentEnvironment.ProPath);
 				}
 				else LogWarning($"Could not find file \"{alertProgram}\" existing in ProPath.");
 			}
